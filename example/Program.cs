@@ -1,0 +1,62 @@
+// The one short example. It plays the engine's part, loading a small screen the way Unity loads a
+// scene (objects made inactive, components added, fields set, then activated), and prints what the
+// library's components show. Usage: dotnet run --project example -- [LANGUAGE]
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.UI;
+
+// The game's own tab item: it shows its data item in a label.
+public class ExampleTab : DaldanexTabItem
+{
+    public DaldanexText m_label;
+
+    public override void FillData(IList data, int index)
+    {
+        m_label.Text = (string)data[index];
+    }
+}
+
+static class Program
+{
+    static GameObject Child(GameObject parent, string name)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent.transform);
+        return go;
+    }
+
+    // Sets a serialized field, private or not, as the engine's scene loader does.
+    static void Set(object target, string field, object value)
+    {
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
+    }
+
+    static void Main(string[] args)
+    {
+        if (args.Length > 0)
+        {
+            DaldanexTextLocalization.LANGUAGE = Enum.Parse<LANGUAGE>(args[0]);
+        }
+
+        GameObject canvas = new GameObject("Canvas");
+        canvas.SetActive(false);
+        Toggle toggle = canvas.AddComponent<Toggle>();
+        DaldanexToggle daldanexToggle = canvas.AddComponent<DaldanexToggle>();
+        GameObject items = Child(canvas, "Items");
+        for (int i = 0; i < 3; i++)
+        {
+            Child(items, "Item" + i);
+        }
+
+        canvas.SetActive(true);
+
+        Console.WriteLine("Toggle: m_toggle is its Toggle: " + (daldanexToggle.m_toggle == toggle));
+        Console.Write("ClearChildren: " + items.transform.childCount + " children before, ");
+        VeldaDexTool.ClearChildren(items.transform);
+        Console.WriteLine(items.transform.childCount + " after");
+    }
+}

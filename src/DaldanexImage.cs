@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class DaldanexImage : VeldaDexBase
+{
+    void Awake()
+    {
+        m_name = "DaldanexBase - Image";
+    }
+
+    protected override void OnStart()
+    {
+        base.OnStart();
+    }
+}
