@@ -51,6 +51,7 @@ static class Program
         {
             Child(items, "Item" + i);
         }
+        DaldanexText label = Child(canvas, "Label").AddComponent<DaldanexText>();
 
         canvas.SetActive(true);
 
@@ -58,5 +59,8 @@ static class Program
         Console.Write("ClearChildren: " + items.transform.childCount + " children before, ");
         VeldaDexTool.ClearChildren(items.transform);
         Console.WriteLine(items.transform.childCount + " after");
+
+        label.Text = "开始游戏";
+        Console.WriteLine("Language: " + DaldanexTextLocalization.LANGUAGE + " (" + DaldanexTextLocalization.language_str + "), label: " + label.Text);
     }
 }
