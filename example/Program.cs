@@ -52,6 +52,15 @@ static class Program
             Child(items, "Item" + i);
         }
         DaldanexText label = Child(canvas, "Label").AddComponent<DaldanexText>();
+        TextEx labelText = label.GetComponent<TextEx>();
+        LocalizationTextHandler presets = new LocalizationTextHandler
+        {
+            m_fontSize = EFontSizeCN._48号标题_警示语_询问语类文字,
+            m_fontColor = EFontColorCN.文字黄,
+            m_fontOutline = EFontEffectCN.纯黑,
+        };
+        Set(presets, "m_UseLocalization", true);
+        Set(labelText, "m_LocalizationTextHandler", presets);
 
         canvas.SetActive(true);
 
@@ -62,5 +71,11 @@ static class Program
 
         label.Text = "开始游戏";
         Console.WriteLine("Language: " + DaldanexTextLocalization.LANGUAGE + " (" + DaldanexTextLocalization.language_str + "), label: " + label.Text);
+        VertexHelper mesh = new VertexHelper();
+        labelText.Rebuild(mesh);
+        List<UIVertex> vertices = new List<UIVertex>();
+        mesh.GetUIVertexStream(vertices);
+        Console.WriteLine("Label presets: fontSize " + labelText.fontSize + ", color " + labelText.color + "; mesh: "
+            + vertices.Count + " vertices for " + label.Text.Length + " characters (6 a character, outline included)");
     }
 }
