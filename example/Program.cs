@@ -62,6 +62,20 @@ static class Program
         Set(presets, "m_UseLocalization", true);
         Set(labelText, "m_LocalizationTextHandler", presets);
 
+        DaldanexTab tab = Child(canvas, "Tabs").AddComponent<DaldanexTab>();
+        tab.m_tabRoot = Child(tab.gameObject, "TabRoot").transform;
+        GameObject prefab = Child(canvas, "TabPrefab");
+        prefab.SetActive(false);
+        ExampleTab prefabTab = prefab.AddComponent<ExampleTab>();
+        prefabTab.m_button = prefab.AddComponent<DaldanexButton>();
+        prefabTab.m_selectHighLight = Child(prefab, "HighLight").AddComponent<DaldanexImage>();
+        prefabTab.m_label = Child(prefab, "Label").AddComponent<DaldanexText>();
+        tab.m_tabPrefab = prefabTab;
+
+        DaldanexTitleTips tips = Child(canvas, "Tips").AddComponent<DaldanexTitleTips>();
+        Set(tips, "m_animHide", tips.gameObject.AddComponent<DOTweenAnimation>());
+        Set(tips, "m_tips", Child(tips.gameObject, "Text").AddComponent<DaldanexText>());
+
         canvas.SetActive(true);
 
         Console.WriteLine("Toggle: m_toggle is its Toggle: " + (daldanexToggle.m_toggle == toggle));
@@ -77,5 +91,28 @@ static class Program
         mesh.GetUIVertexStream(vertices);
         Console.WriteLine("Label presets: fontSize " + labelText.fontSize + ", color " + labelText.color + "; mesh: "
             + vertices.Count + " vertices for " + label.Text.Length + " characters (6 a character, outline included)");
+
+        tab.onSwitch = index =>
+        {
+            string shown = "";
+            for (int i = 0; i < tab.TabCount; i++)
+            {
+                shown += tab.m_tabRoot.GetChild(i).GetComponent<ExampleTab>().m_selectHighLight.gameObject.activeSelf ? " " + i : "";
+            }
+            Console.WriteLine("  onSwitch(" + index + "), highlight shown on tab" + shown);
+        };
+        tab.SetTabs<ExampleTab>(new[] { "背包", "商店", "任务" });
+        foreach (int index in new[] { 1, 2, 2 })
+        {
+            ExampleTab item = tab.m_tabRoot.GetChild(index).GetComponent<ExampleTab>();
+            Console.WriteLine("Tabs: click tab " + index + " (" + item.m_label.Text + ")");
+            item.Button.onClick.Invoke();
+        }
+
+        tips.Tips = "领取奖励";
+        tips.Show();
+        Console.WriteLine("Tips: \"" + tips.Tips + "\" shown: " + tips.gameObject.activeSelf);
+        DOTween.ManualUpdate(1.5f, 1.5f);
+        Console.WriteLine("Tips: 1.5 s later, shown: " + tips.gameObject.activeSelf);
     }
 }
