@@ -44,7 +44,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Transform parent) where T : Object
         {
             Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
-            GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
+            GameObject source = original as GameObject ?? (original as Component).gameObject;
             GameObject copy = CopyTree(source, copies);
             foreach (KeyValuePair<Object, Object> pair in copies)
             {
