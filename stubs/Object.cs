@@ -133,21 +133,20 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            List<Component> wasActive = Collect(this);
-            activeSelf = value;
             if (value)
             {
+                activeSelf = true;
                 Wake(Collect(this));
+                return;
             }
-            else
+            List<Component> wasActive = Collect(this);
+            activeSelf = false;
+            foreach (Component component in wasActive)
             {
-                foreach (Component component in wasActive)
+                if (component.m_enabled)
                 {
-                    if (component.m_enabled)
-                    {
-                        component.m_enabled = false;
-                        component.Send("OnDisable");
-                    }
+                    component.m_enabled = false;
+                    component.Send("OnDisable");
                 }
             }
         }
