@@ -64,9 +64,8 @@ public class DaldanexTextLocalization
 
     static DaldanexTextLocalization()
     {
-        // A missing saved value reads as -1; the system language is used only when that matches
-        // NONE.
-        LANGUAGE language = (LANGUAGE)PlayerPrefs.GetInt("LANGUAGE", -1);
+        // A missing saved value reads as NONE, and only then is the system language used.
+        LANGUAGE language = (LANGUAGE)PlayerPrefs.GetInt("LANGUAGE", (int)LANGUAGE.NONE);
         if (language == LANGUAGE.NONE)
         {
             SystemLanguage system_Language = Application.systemLanguage;
@@ -157,10 +156,10 @@ public class DaldanexTextLocalization
 
                 // For a repeated source text only an empty earlier translation is replaced;
                 // otherwise the first wins and the key is logged as a duplicate.
-                if (translation.ContainsKey(nameChinese.ToString()))
+                if (translation.ContainsKey(nameChinese))
                 {
                     string s = string.Empty;
-                    if (translation.TryGetValue(nameChinese.ToString(), out s))
+                    if (translation.TryGetValue(nameChinese, out s))
                     {
                         if (string.IsNullOrEmpty(s))
                         {
@@ -168,13 +167,13 @@ public class DaldanexTextLocalization
                         }
                         else
                         {
-                            contentList = contentList + nameChinese.ToString() + ", ";
+                            contentList = contentList + nameChinese + ", ";
                         }
                     }
                 }
                 else
                 {
-                    translation.Add(nameChinese.ToString(), objLanguage.ToString());
+                    translation.Add(nameChinese, objLanguage.ToString());
                 }
             }
         }
