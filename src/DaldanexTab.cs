@@ -62,16 +62,16 @@ public class DaldanexTab : VeldaDexBase
         // deferred, otherwise childCount would never drop and the loop would not end.
         while (m_tabRoot.childCount != 0)
         {
-            Transform transform = m_tabRoot.GetChild(0);
+            Transform child = m_tabRoot.GetChild(0);
             if (isPlaying)
             {
-                transform.parent = null;
-                UnityEngine.Object.Destroy(transform.gameObject);
+                child.parent = null;
+                UnityEngine.Object.Destroy(child.gameObject);
             }
             else
             {
                 // Outside play mode Destroy is not allowed, so the immediate form is used.
-                UnityEngine.Object.DestroyImmediate(transform.gameObject);
+                UnityEngine.Object.DestroyImmediate(child.gameObject);
             }
         }
         m_tabs.Clear();
@@ -102,12 +102,10 @@ public class DaldanexTab : VeldaDexBase
 
     private void AddTabListener(DaldanexTabItem tabItem)
     {
-        UnityEngine.Events.UnityAction value = delegate()
+        tabItem.Button.onClick.AddListener(delegate()
         {
             Switch(tabItem);
-        };
-
-        tabItem.Button.onClick.AddListener(value);
+        });
     }
 
     /// <summary>
@@ -120,7 +118,7 @@ public class DaldanexTab : VeldaDexBase
 
         for (int i = 0; i < datas.Count; i++)
         {
-            DaldanexTabItem tabItem = GameObject.Instantiate(m_tabPrefab, m_tabRoot.transform);
+            DaldanexTabItem tabItem = GameObject.Instantiate(m_tabPrefab, m_tabRoot);
             // The prefab may be kept inactive as a template, so each clone is switched on.
             tabItem.gameObject.SetActive(true);
             m_tabs.Add(tabItem);
