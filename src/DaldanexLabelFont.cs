@@ -73,14 +73,14 @@ public class EnumLabelAttribute : HeaderAttribute
 
 public class DefaultSize
 {
-    public DefaultSize(EFontSize e, string n, int s)
+    public DefaultSize(EFontSize sizeType, string n, int s)
     {
-        this.e = e;
+        this.sizeType = sizeType;
         this.name = n;
         this.size = s;
     }
 
-    public EFontSize e;
+    public EFontSize sizeType;
     public string name;
     public int size;
 }
@@ -114,7 +114,7 @@ public class DaldanexLabelFont
     {
         return FontSizeArr.Find(delegate(DefaultSize x)
         {
-            return x.e == sizeType;
+            return x.sizeType == sizeType;
         });
     }
 
